@@ -1,0 +1,12 @@
+using System;
+
+namespace SolreRia
+{
+    class SystemUri : Uri
+    {
+        public SystemUri(string uriString)
+            : base(uriString)
+        {
+        }
+    }
+}
