@@ -19,6 +19,7 @@ namespace SolreRia
         public const string LatestVerInfoUrl = "http://solreria.example/RemoteSupportUtilityLatestVersion.json.txt";
         public const string LatestDevVerInfoUrl = "http://solreria.example/RemoteSupportUtilityLatestVersion-dev.json.txt";
         public const string DealsXmlUrl = "http://solreria.example/deals-pcapp.xml";
+        public const string ServiceUrl = "http://solreria.example/api/";
         public const string AutoStartRegName = "SolreRia.example Remote Support Utility";
 
 
@@ -70,8 +71,9 @@ namespace SolreRia
                 {
                 }
 
-                // wait for proc to exit
-                if (!process.WaitForExit(5000))
+                // wait for proc to exit (polled: under Mono, WaitForExit does not wait for a process
+                // that this one did not start)
+                if (!SpinWait.SpinUntil(() => process.HasExited, 5000))
                 {
                     MessageBox.Show("Forcing kill process.");
                     process.Kill();
@@ -154,8 +156,8 @@ namespace SolreRia
                         {
                         }
                         // The thread stops after asking the app to exit, so a close signal is
-                        // handled only once.
-                        Application.Exit();
+                        // handled only once. Exit runs on the UI thread, whose loop it ends.
+                        Program.mainForm.Invoke(new MethodInvoker(Application.Exit));
                         break;
                     }
                 }

@@ -53,7 +53,7 @@ namespace SolreRia
 
             m_eventListener.serviceEvent += new ZenroliaServiceEventListener.ServiceEventHandler(m_eventListener_serviceEvent);
 
-            RegistryKey key = Globals.BaseRegKey.OpenSubKey(@"SOFTWARE\SolreRia.com\RemoteSupportUtility");
+            RegistryKey key = Globals.BaseRegKey.OpenSubKey(Consts.AppRegKeyPath);
             Int32.TryParse(key.GetValue("caseId", "").ToString(), out m_caseId);
             m_caseSecretCode = key.GetValue("caseSecretCode", "").ToString();
 
@@ -195,6 +195,7 @@ namespace SolreRia
 
         private void updateDataTimer_Tick(object sender, EventArgs e)
         {
+            UpdateClientInfo();
         }
 
 
@@ -206,7 +207,7 @@ namespace SolreRia
                 Int32.TryParse(textSupportCode.Text, out m_caseId);
                 m_caseSecretCode = textSecretCode.Text;
 
-                RegistryKey key = Globals.BaseRegKey.OpenSubKey(@"SOFTWARE\SolreRia.com\RemoteSupportUtility", true);
+                RegistryKey key = Globals.BaseRegKey.OpenSubKey(Consts.AppRegKeyPath, true);
                 key.SetValue("caseId", textSupportCode.Text);
                 key.SetValue("caseSecretCode", m_caseSecretCode);
 
@@ -219,7 +220,7 @@ namespace SolreRia
 
         private void rbRemoteAccessAllow_CheckedChanged(object sender, EventArgs e)
         {
-            RegistryKey key = Globals.BaseRegKey.OpenSubKey(@"SOFTWARE\SolreRia.com\RemoteSupportUtility", true);
+            RegistryKey key = Globals.BaseRegKey.OpenSubKey(Consts.AppRegKeyPath, true);
             key.SetValue("remoteAccessAllow", rbRemoteAccessAllow.Checked);
             UpdateAccessReqIndicator();
 
@@ -250,7 +251,7 @@ namespace SolreRia
             string strKeyDisplayName = "SolreRia.com Remote Support Utility";
             string exePath = string.Format("\"{0}\" /startminimized", Process.GetCurrentProcess().MainModule.FileName);
 
-            RegistryKey Settings = Globals.BaseRegKey.OpenSubKey(@"SOFTWARE\SolreRia.com\RemoteSupportUtility", true);
+            RegistryKey Settings = Globals.BaseRegKey.OpenSubKey(Consts.AppRegKeyPath, true);
             Settings.SetValue("autoStart", cbAutoStart.Checked ? 1 : 0);
 
             RegistryKey key = Globals.BaseRegKey.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
@@ -329,7 +330,7 @@ namespace SolreRia
 
                 if (m_nVncId != oldVncId)
                 {
-                    RegistryKey key = Globals.BaseRegKey.OpenSubKey(@"SOFTWARE\SolreRia.com\RemoteSupportUtility", true);
+                    RegistryKey key = Globals.BaseRegKey.OpenSubKey(Consts.AppRegKeyPath, true);
                     key.SetValue("vncId", m_nVncId);
                 }
 
