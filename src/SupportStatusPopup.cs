@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace SolreRia
+{
+    public partial class SupportStatusPopup : Form
+    {
+        public SupportStatusPopup()
+        {
+            InitializeComponent();
+        }
+    }
+}
