@@ -1,6 +1,9 @@
 using System;
+using System.IO;
+using System.Net;
 using System.Threading;
 using System.Web;
+using System.Web.Script.Serialization;
 
 namespace SolreRia
 {
@@ -27,6 +30,10 @@ namespace SolreRia
         /// Raised by every change of Enable, so that a loop of an earlier enable knows it is over.
         /// </summary>
         private int m_generation = 0;
+        /// <summary>
+        /// The loop's request under way, aborted by a change of Enable so that its connection is freed.
+        /// </summary>
+        private HttpWebRequest m_request = null;
 
         public bool Enable
         {
@@ -43,6 +50,8 @@ namespace SolreRia
                         return;
                     m_enable = value;
                     m_generation++;
+                    if (m_request != null)
+                        m_request.Abort();
                     if (value)
                     {
                         int generation = m_generation;
@@ -71,8 +80,21 @@ namespace SolreRia
             {
                 try
                 {
-                    long current = ZenroliaService.Get<CaseEvents>(string.Format("case-events?caseId={0}&authCode={1}&after={2}",
-                        caseId, HttpUtility.UrlEncode(authCode), revision)).revision;
+                    HttpWebRequest request = (HttpWebRequest)WebRequest.Create(string.Format("{0}case-events?caseId={1}&authCode={2}&after={3}",
+                        ZenroliaService.Url, caseId, HttpUtility.UrlEncode(authCode), revision));
+                    lock (m_lock)
+                    {
+                        if (generation != m_generation)
+                            return;
+                        m_request = request;
+                    }
+
+                    long current;
+                    using (WebResponse response = request.GetResponse())
+                    using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                    {
+                        current = new JavaScriptSerializer().Deserialize<CaseEvents>(reader.ReadToEnd()).revision;
+                    }
                     if (revision >= 0 && current > revision)
                         Raise(generation, context);
                     revision = current;

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -86,9 +87,13 @@ namespace RemoteSupportUtility.Tests
             });
         }
 
-        public static void Close(Form form)
+        /// <summary>
+        /// Disposes the window and ends its case listener, which would go on polling in this process.
+        /// </summary>
+        public static void Close(MainForm form)
         {
             Ui(() => form.Dispose());
+            ((ZenroliaServiceEventListener)typeof(MainForm).GetField("m_eventListener", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Enable = false;
         }
 
         public static T Find<T>(Form form, string name) where T : Control
