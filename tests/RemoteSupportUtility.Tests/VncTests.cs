@@ -78,6 +78,9 @@ namespace RemoteSupportUtility.Tests
                 {
                     if (!program.HasExited)
                         program.Kill();
+                    // Started by the program's runtime copy, a server left behind would pass for the program.
+                    foreach (string server in Host.VncServers())
+                        Process.GetProcessById(int.Parse(server.Split(' ')[0])).Kill();
                 }
             }
         }
