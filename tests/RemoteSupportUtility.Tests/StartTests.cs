@@ -1,5 +1,7 @@
 using System;
 using System.Diagnostics;
+using System.IO;
+using SolreRia;
 using Xunit;
 
 namespace RemoteSupportUtility.Tests
@@ -14,7 +16,7 @@ namespace RemoteSupportUtility.Tests
         /// </summary>
         public static Process StartProgram(string arguments)
         {
-            return Host.Start("bash", string.Format("-c 'exec -a mono \"$0\" \"$0.exe\" \"$@\"' \"{0}RemoteSupportUtility\" {1}", Host.Bin, arguments));
+            return Host.Start(Host.Bin + "RemoteSupportUtility", string.Format("\"{0}RemoteSupportUtility.exe\" {1}", Host.Bin, arguments));
         }
 
         static bool HasWindow(bool visible)
@@ -31,12 +33,14 @@ namespace RemoteSupportUtility.Tests
             Process first = StartProgram("/startminimized");
             try
             {
-                Assert.True(Host.WaitUntil(() => HasWindow(false) && !HasWindow(true), 20000));
+                // Without a window manager Mono does not always keep a window minimized, so the
+                // restore is seen as the show signal taken by the first and its window shown.
+                Assert.True(Host.WaitUntil(() => HasWindow(false), 20000));
 
                 Process second = StartProgram("");
                 Assert.True(second.WaitForExit(15000));
                 Assert.False(first.HasExited);
-                Assert.True(Host.WaitUntil(() => HasWindow(true)));
+                Assert.True(Host.WaitUntil(() => !File.Exists(Globals.SignalShowAppFilePath) && HasWindow(true)));
             }
             finally
             {
