@@ -96,6 +96,22 @@ namespace RemoteSupportUtility.Tests
             ((ZenroliaServiceEventListener)typeof(MainForm).GetField("m_eventListener", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Enable = false;
         }
 
+        /// <summary>
+        /// Runs test with a newly opened main window, which it closes after.
+        /// </summary>
+        public static void WithWindow(Action<MainForm> test)
+        {
+            MainForm form = Open();
+            try
+            {
+                test(form);
+            }
+            finally
+            {
+                Close(form);
+            }
+        }
+
         public static T Find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();

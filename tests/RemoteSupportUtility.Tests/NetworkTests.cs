@@ -17,8 +17,7 @@ namespace RemoteSupportUtility.Tests
         public void UpdatePingsTheServiceHostAndResetClears()
         {
             Host.ResetSettings("http://127.0.0.1:1/api/");
-            MainForm form = Host.Open();
-            try
+            Host.WithWindow(form =>
             {
                 Click(form, "btnUpdateNetStats");
                 Assert.StartsWith("Last: ", Host.Text(form, "tbLatencyInfo"));
@@ -27,11 +26,7 @@ namespace RemoteSupportUtility.Tests
                 Click(form, "btnResetNetStats");
                 Assert.Equal("0/0 (0.0%)", Host.Text(form, "tbPktLossInfo"));
                 Assert.Equal("Last: 0.0 ms (Avg: 0.0 ms)", Host.Text(form, "tbLatencyInfo"));
-            }
-            finally
-            {
-                Host.Close(form);
-            }
+            });
         }
 
         [Fact]
@@ -39,17 +34,12 @@ namespace RemoteSupportUtility.Tests
         {
             // A label over 63 characters: the resolver refuses it without asking any server.
             Host.ResetSettings("http://" + new string('a', 64) + ".invalid/api/");
-            MainForm form = Host.Open();
-            try
+            Host.WithWindow(form =>
             {
                 Click(form, "btnUpdateNetStats");
                 Assert.Equal("no response (Avg: 0.0 ms)", Host.Text(form, "tbLatencyInfo"));
                 Assert.Equal("1/1 (100.0%)", Host.Text(form, "tbPktLossInfo"));
-            }
-            finally
-            {
-                Host.Close(form);
-            }
+            });
         }
 
         [Fact]

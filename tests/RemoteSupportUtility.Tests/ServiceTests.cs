@@ -23,17 +23,12 @@ namespace RemoteSupportUtility.Tests
         {
             using (new Service())
             {
-                MainForm form = Host.Open();
-                try
+                Host.WithWindow(form =>
                 {
                     Assert.Equal("1001", Host.Text(form, "textSupportCode"));
                     Assert.Equal("1001", Host.Text(form, "textStatusSupportCaseId"));
                     Assert.Equal("Waiting for a technician", Host.Text(form, "textCaseStatus"));
-                }
-                finally
-                {
-                    Host.Close(form);
-                }
+                });
             }
         }
 
@@ -42,8 +37,7 @@ namespace RemoteSupportUtility.Tests
         {
             using (new Service())
             {
-                MainForm form = Host.Open();
-                try
+                Host.WithWindow(form =>
                 {
                     Apply(form, "1002", "bravo&3");
                     Assert.Equal("1002", Host.Text(form, "textStatusSupportCaseId"));
@@ -51,11 +45,7 @@ namespace RemoteSupportUtility.Tests
                     Assert.Equal("Technician assigned", Host.Text(form, "textCaseStatus"));
                     Assert.Equal("1002", Host.Settings.GetValue("caseId"));
                     Assert.Equal("bravo&3", Host.Settings.GetValue("caseSecretCode"));
-                }
-                finally
-                {
-                    Host.Close(form);
-                }
+                });
             }
         }
 
@@ -64,18 +54,13 @@ namespace RemoteSupportUtility.Tests
         {
             using (new Service())
             {
-                MainForm form = Host.Open();
-                try
+                Host.WithWindow(form =>
                 {
                     Apply(form, "1002", "bravo");
                     Assert.Equal("", Host.Text(form, "textStatusSupportCaseId"));
                     Assert.Equal("", Host.Text(form, "textStatusAccessReq"));
                     Assert.Equal("", Host.Text(form, "textCaseStatus"));
-                }
-                finally
-                {
-                    Host.Close(form);
-                }
+                });
             }
         }
 
@@ -84,8 +69,7 @@ namespace RemoteSupportUtility.Tests
         {
             using (Service service = new Service())
             {
-                MainForm form = Host.Open();
-                try
+                Host.WithWindow(form =>
                 {
                     Assert.Equal("No", Host.Text(form, "textStatusAccessReq"));
                     service.Technician(1001, "caseStatus=Technician+connecting&remoteAccessRequested=1");
@@ -93,11 +77,7 @@ namespace RemoteSupportUtility.Tests
                     Assert.True(Host.WaitUntil(() => Host.Text(form, "textCaseStatus") == "Technician connecting"));
                     Assert.Equal("Yes", Host.Text(form, "textStatusAccessReq"));
                     Assert.True(Host.Ui(() => Host.Find<PictureBox>(form, "picAccessRequested").Visible));
-                }
-                finally
-                {
-                    Host.Close(form);
-                }
+                });
             }
         }
 

@@ -91,8 +91,7 @@ namespace RemoteSupportUtility.Tests
             File.Delete(Server);
             using (new Service())
             {
-                MainForm form = Host.Open();
-                try
+                Host.WithWindow(form =>
                 {
                     Check(form, "rbRemoteAccessAllow");
                     Assert.Contains("VNC server not found", Program.log.text);
@@ -100,11 +99,7 @@ namespace RemoteSupportUtility.Tests
 
                     Host.Ui(() => Host.Find<Button>(form, "btnRestartSession").PerformClick());
                     Assert.Equal("1001", Host.Text(form, "textStatusSupportCaseId"));
-                }
-                finally
-                {
-                    Host.Close(form);
-                }
+                });
             }
         }
     }
