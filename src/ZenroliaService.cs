@@ -55,7 +55,7 @@ namespace SolreRia
             return Get<ClientCaseInfo>(string.Format("case-info?caseId={0}&secretCode={1}", caseId, HttpUtility.UrlEncode(secretCode)));
         }
 
-        public static T Get<T>(string call)
+        private static T Get<T>(string call)
         {
             using (WebClient client = new WebClient())
             {
