@@ -82,13 +82,15 @@ namespace RemoteSupportUtility.Tests
         }
 
         [Fact]
-        public void ListenerRaisesForChangesAfterItsBaselineAndNeverAfterDisable()
+        public void ListenerRaisesOnItsThreadForChangesAfterItsBaselineAndNeverAfterDisable()
         {
             using (Service service = new Service())
             {
                 int events = 0;
+                Thread ui = Host.Ui(() => Thread.CurrentThread);
                 ZenroliaServiceEventListener listener = new ZenroliaServiceEventListener();
-                listener.serviceEvent += () => { events++; };
+                Thread raisedOn = null;
+                listener.serviceEvent += () => { raisedOn = Thread.CurrentThread; events++; };
                 listener.CaseId = 1002;
                 listener.CaseAuthCode = "bravo&3";
                 service.Technician(1002, "caseStatus=Before");
@@ -99,6 +101,7 @@ namespace RemoteSupportUtility.Tests
 
                 service.Technician(1002, "caseStatus=After");
                 Assert.True(Host.WaitUntil(() => events == 1));
+                Assert.Same(ui, raisedOn);
 
                 Host.Ui(() => { listener.Enable = false; });
                 service.Technician(1002, "caseStatus=Disabled");
