@@ -28,6 +28,7 @@ namespace RemoteSupportUtility.Tests
                     Assert.Equal("1001", Host.Text(form, "textSupportCode"));
                     Assert.Equal("1001", Host.Text(form, "textStatusSupportCaseId"));
                     Assert.Equal("Waiting for a technician", Host.Text(form, "textCaseStatus"));
+                    Assert.Contains("Application starting.", Host.Text(form, "tbLog"));
                 });
             }
         }
