@@ -44,8 +44,7 @@ namespace SolreRia
         }
         public void LogF(string strFormat, params object[] args)
         {
-            string z = String.Format(strFormat, args);
-            Log(z);
+            Log(String.Format(strFormat, args));
         }
         public void Clear()
         {

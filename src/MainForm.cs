@@ -308,12 +308,10 @@ namespace SolreRia
             {
                 if (m_caseId != m_eventListener.CaseId || m_caseSecretCode != m_eventListener.CaseAuthCode)
                 {
-                    const bool enable = true;
-
                     m_eventListener.Enable = false;
                     m_eventListener.CaseId = m_caseId;
                     m_eventListener.CaseAuthCode = m_caseSecretCode;
-                    m_eventListener.Enable = enable;
+                    m_eventListener.Enable = true;
                 }
 
                 ZenroliaService.ClientCaseInfo info = ZenroliaService.GetClientCaseInfo(m_caseId, m_caseSecretCode);
