@@ -279,14 +279,14 @@ namespace SolreRia
 
         private void UpdateAccessReqIndicator()
         {
-            bool bChange = (picAccessRequested.Visible == true);
+            bool bPicShown = picAccessRequested.Visible;
             bool bShowPic = false;
             if (textStatusAccessReq.Text == "Yes" && !rbRemoteAccessAllow.Checked)
             {
                 bShowPic = true;
             }
 
-            if (bChange != bShowPic)
+            if (bPicShown != bShowPic)
             {
                 picAccessRequested.Visible = bShowPic;
                 if (bShowPic)
