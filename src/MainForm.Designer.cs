@@ -58,7 +58,7 @@ namespace SolreRia
             this.panel1 = new System.Windows.Forms.Panel();
             this.updateDataTimer = new System.Windows.Forms.Timer(this.components);
             this.tbLog = new System.Windows.Forms.TextBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnSupportStatusPopup = new System.Windows.Forms.Button();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.label8 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
@@ -337,16 +337,16 @@ namespace SolreRia
             this.tbLog.TabIndex = 3;
             this.tbLog.WordWrap = false;
             // 
-            // button1
+            // btnSupportStatusPopup
             // 
-            this.button1.Location = new System.Drawing.Point(533, 97);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 4;
-            this.button1.Text = "button1";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Visible = false;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnSupportStatusPopup.Location = new System.Drawing.Point(533, 97);
+            this.btnSupportStatusPopup.Name = "btnSupportStatusPopup";
+            this.btnSupportStatusPopup.Size = new System.Drawing.Size(75, 23);
+            this.btnSupportStatusPopup.TabIndex = 4;
+            this.btnSupportStatusPopup.Text = "button1";
+            this.btnSupportStatusPopup.UseVisualStyleBackColor = true;
+            this.btnSupportStatusPopup.Visible = false;
+            this.btnSupportStatusPopup.Click += new System.EventHandler(this.btnSupportStatusPopup_Click);
             // 
             // groupBox4
             // 
@@ -435,7 +435,7 @@ namespace SolreRia
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(677, 626);
             this.Controls.Add(this.groupBox4);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnSupportStatusPopup);
             this.Controls.Add(this.tbLog);
             this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.groupBox2);
@@ -496,7 +496,7 @@ namespace SolreRia
         private System.Windows.Forms.Button btnRestartSession;
         private System.Windows.Forms.PictureBox picAccessRequested;
         private System.Windows.Forms.TextBox tbLog;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnSupportStatusPopup;
         private System.Windows.Forms.GroupBox groupBox4;
         private System.Windows.Forms.Button btnUpdateNetStats;
         private System.Windows.Forms.CheckBox cbAutoUpdateNetStats;

@@ -338,7 +338,7 @@ namespace SolreRia
 
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnSupportStatusPopup_Click(object sender, EventArgs e)
         {
             SupportStatusPopup popup = new SupportStatusPopup();
             popup.Show();
